@@ -153,8 +153,7 @@ namespace Artech.TemplateEngine
 		private static Artech.Helper.PropertyTable CreatePropertiesTable()
 		{
 			Artech.Helper.PropertyTable table = new Artech.Helper.PropertyTable();
-			Artech.Helper.PropertySpec parameters = new Artech.Helper.PropertySpec("dktParameters", typeof(PuntoExe.Patterns.PXWorkWith.Helpers.DktGridParameters), "", "");
-			table.Properties.Add(parameters);
+			table.Properties.Add(new Artech.Helper.PropertySpec("dktParameters", typeof(PuntoExe.Patterns.PXWorkWith.Helpers.DktGridParameters), "", ""));
 			return table;
 		}
 
