@@ -38,15 +38,9 @@ namespace Artech.Helper
 		public PropertySpec(string name, System.Type type, string category, string description)
 		{
 			Name = name;
-			Type = type;
-			Category = category;
-			Description = description;
 		}
 
 		public string Name { get; }
-		public System.Type Type { get; }
-		public string Category { get; }
-		public string Description { get; }
 	}
 
 	public class PropertyTable
